@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MenuSettings : MonoBehaviour
+{
+	public bool UseGoogleServices;
+}
