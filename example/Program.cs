@@ -8,7 +8,7 @@ public static class Program
 {
 	static void Main (string[] args)
 	{
-		Scene (true, args);
+		Scene (true, args).SendScore = true;
 		Click ("LoginYes");
 		Console.WriteLine ("LoginGooglePlus = " + PlayerPrefs.GetInt ("LoginGooglePlus"));
 	}

@@ -276,9 +276,16 @@ public class GoogleScript : MonoBehaviour
 		// These act as one-frame triggers: any value set is cleared on the next Update.
 		if (TryLoginNow) {
 			TryLoginNow = false;
+			PlayerPrefs.SetInt("LoginGooglePlus", 1);
+			CheckAchievements();
 		}
 		if (TryLogoutNow) {
 			TryLogoutNow = false;
+			PlayerPrefs.SetInt("LoginGooglePlus", 0);
+		}
+		if (UnlockAchievement) {
+			UnlockAchievement = false;
+			UnlockAchievementNow (ACH_Unlock_ID);
 		}
 		
 		// This object outlives scene loads while the UI camera belongs to each scene, so a lost
@@ -316,6 +323,7 @@ public class GoogleScript : MonoBehaviour
 		// SendScore stays set until the player is signed in.
 		if (SendScore) {
 			if (PlayerPrefs.GetInt("LoginGooglePlus") == 1) {
+				SendScoresNow ();
 				SendScore = false;
 			}
 		}
@@ -325,7 +333,10 @@ public class GoogleScript : MonoBehaviour
 	{
 		if (UseGoogleServices) 
 		{
-
+			Social.ReportScore (saves.Area_1_LevelsUnlocked, LB_1, success => Debug.Log ("Score sent: " + success));
+			Social.ReportScore (saves.Area_2_LevelsUnlocked, LB_2, success => Debug.Log ("Score sent: " + success));
+			Social.ReportScore (saves.Area_3_LevelsUnlocked, LB_3, success => Debug.Log ("Score sent: " + success));
+			Social.ReportScore (saves.Area_4_LevelsUnlocked, LB_4, success => Debug.Log ("Score sent: " + success));
 		}
 	}
 
@@ -333,7 +344,7 @@ public class GoogleScript : MonoBehaviour
 	{
 		if (UseGoogleServices) 
 		{
-
+			Social.ReportProgress ((string)GetType ().GetField ("ACH_" + ID).GetValue (this), 100, success => Debug.Log ("Achievement " + ID + " unlocked: " + success));
 		}
 	}
 
