@@ -445,9 +445,8 @@ public class GoogleScript : MonoBehaviour
 						// it.
 						UnlockAchievementNow (saves.PlayArea);
 					}
-					// Requires areas 1 and 2 each to have at least 25 levels unlocked. Areas 3 and
-					// 4 are not read here.
-					if (saves.Area_1_LevelsUnlocked >= 25 && saves.Area_2_LevelsUnlocked >= 25) {
+					// Requires each of the four areas to have at least 25 levels unlocked.
+					if (saves.Area_1_LevelsUnlocked >= 25 && saves.Area_2_LevelsUnlocked >= 25 && saves.Area_3_LevelsUnlocked >= 25 && saves.Area_4_LevelsUnlocked >= 25) {
 						UnlockAchievementNow (16);
 					}
 					if (saves.TotalStarsCollected >= 50) {
@@ -495,6 +494,9 @@ public class GoogleScript : MonoBehaviour
 					} 
 					if (saves.Area_1_LevelsUnlocked + saves.Area_2_LevelsUnlocked + saves.Area_3_LevelsUnlocked + saves.Area_4_LevelsUnlocked >= 40) {
 						UnlockAchievementNow (27);
+					} 
+					if (saves.Area_1_LevelsUnlocked + saves.Area_2_LevelsUnlocked + saves.Area_3_LevelsUnlocked + saves.Area_4_LevelsUnlocked >= 80) {
+						UnlockAchievementNow (28);
 					} 
 				}
 				if (saves.TutorialFinished == true) {

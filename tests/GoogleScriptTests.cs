@@ -103,6 +103,18 @@ public class GoogleScriptTests
 		Assert.Contains ("code_Play40LVL ", reports);
 		Assert.DoesNotContain ("code_Play80LVL ", reports);
 		Assert.DoesNotContain ("code_BuyAllCars ", reports);
+		Assert.DoesNotContain ("code_FinAllAreas ", reports);
+
+		output.GetStringBuilder ().Clear ();
+		google.saves.Area_3_LevelsUnlocked = 25;
+		google.saves.Area_4_LevelsUnlocked = 5;
+		google.CheckAchievements ();
+		Assert.DoesNotContain ("code_FinAllAreas ", output.ToString ());
+		Assert.Contains ("code_Play80LVL ", output.ToString ());
+
+		google.saves.Area_4_LevelsUnlocked = 25;
+		google.CheckAchievements ();
+		Assert.Contains ("code_FinAllAreas ", output.ToString ());
 	}
 
 	[Fact]
