@@ -333,10 +333,11 @@ public class GoogleScript : MonoBehaviour
 	{
 		if (UseGoogleServices) 
 		{
-			Social.ReportScore (saves.Area_1_LevelsUnlocked, LB_1, success => Debug.Log ("Score sent: " + success));
-			Social.ReportScore (saves.Area_2_LevelsUnlocked, LB_2, success => Debug.Log ("Score sent: " + success));
-			Social.ReportScore (saves.Area_3_LevelsUnlocked, LB_3, success => Debug.Log ("Score sent: " + success));
-			Social.ReportScore (saves.Area_4_LevelsUnlocked, LB_4, success => Debug.Log ("Score sent: " + success));
+			System.Action<bool> ScoreSent = success => Debug.Log ("Score sent: " + success);
+			Social.ReportScore (saves.Area_1_LevelsUnlocked, LB_1, ScoreSent);
+			Social.ReportScore (saves.Area_2_LevelsUnlocked, LB_2, ScoreSent);
+			Social.ReportScore (saves.Area_3_LevelsUnlocked, LB_3, ScoreSent);
+			Social.ReportScore (saves.Area_4_LevelsUnlocked, LB_4, ScoreSent);
 		}
 	}
 
