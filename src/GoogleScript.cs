@@ -211,7 +211,7 @@ public class GoogleScript : MonoBehaviour
 	public bool TryLoginNow;
 	public bool TryLogoutNow;
 
-	private Camera MyCam3;
+	private Camera UICamera;
 	private GameObject GameSettings;
 	[HideInInspector]
 	public bool UseGoogleServices;
@@ -220,7 +220,7 @@ public class GoogleScript : MonoBehaviour
 	/// Adds a non-looping source with no Doppler effect to the main camera. Camera.main must exist
 	/// when Start runs.
 	/// </summary>
-	AudioSource SetUpEngineAudioSource(AudioClip clip, float vol = 0.5f)
+	AudioSource SetUpAudioSource(AudioClip clip, float vol = 0.5f)
 	{
 		AudioSource source = Camera.main.gameObject.AddComponent <AudioSource>();
 		source.clip = clip;
@@ -243,10 +243,10 @@ public class GoogleScript : MonoBehaviour
 		MS = GameObject.Find ("MENU_SETTINGS").GetComponent<MenuSettings>();
 		UseGoogleServices = MS.UseGoogleServices;
 
-		AchievementUnlockedSource = SetUpEngineAudioSource (AchievementUnlocked);
+		AchievementUnlockedSource = SetUpAudioSource (AchievementUnlocked);
 
 		GameSettings = GameObject.Find("GAME_SETTINGS");
-		MyCam3 = GameObject.Find ("UICamera").GetComponent<Camera> ();
+		UICamera = GameObject.Find ("UICamera").GetComponent<Camera> ();
 
 		if (UseGoogleServices) 
 		{
@@ -290,19 +290,18 @@ public class GoogleScript : MonoBehaviour
 		
 		// This object outlives scene loads while the UI camera belongs to each scene, so a lost
 		// reference is looked up again.
-		if (MyCam3 == null) {
-			MyCam3 = GameObject.Find ("UICamera").GetComponent<Camera> ();
+		if (UICamera == null) {
+			UICamera = GameObject.Find ("UICamera").GetComponent<Camera> ();
 		}
-		Ray ray3 = MyCam3.ScreenPointToRay (Input.mousePosition);
-		RaycastHit hit3;
-		hit3 = new RaycastHit ();
+		Ray ray = UICamera.ScreenPointToRay (Input.mousePosition);
+		RaycastHit hit;
 		
 		// Clicks are detected by raycasting from the UI camera against colliders up to 1000 units
 		// away. The prompt buttons are identified by object name.
-		if (Input.GetMouseButtonDown (0) && Physics.Raycast (ray3, out hit3, 1000))
+		if (Input.GetMouseButtonDown (0) && Physics.Raycast (ray, out hit, 1000))
 		{
-			Debug.Log(hit3.transform.name);
-			if (hit3.transform.name == "LoginYes" && UseGoogleServices)
+			Debug.Log(hit.transform.name);
+			if (hit.transform.name == "LoginYes" && UseGoogleServices)
 			{
 				GameObject ButtonPopOut = GameObject.Find ("FirstLogin");
 				ButtonPopOut.SetActive (false);
@@ -312,7 +311,7 @@ public class GoogleScript : MonoBehaviour
 				
 				CheckAchievements();
 			}
-			if (hit3.transform.name == "LoginNo" && UseGoogleServices)
+			if (hit.transform.name == "LoginNo" && UseGoogleServices)
 			{
 				GameObject ButtonPopOut = GameObject.Find ("FirstLogin");
 				ButtonPopOut.SetActive (false);
