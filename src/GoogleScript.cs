@@ -397,39 +397,39 @@ public class GoogleScript : MonoBehaviour
 						UnlockAchievementNow (17);
 					} 
 
-					bool Paint_OK = true;
-					for (int pnum = 1; pnum <= 10; pnum++) {
+					bool AllBought = true;
+					for (int num = 1; num <= 10; num++) {
 						// Reads Bought_Paint_1 to Bought_Paint_10 on the selected car's
 						// CarUserControl by reflection. Renaming those fields makes GetField
 						// return null and this line throw.
-						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Paint_" + pnum).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
-							Paint_OK = false;
+						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Paint_" + num).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
+							AllBought = false;
 						}
 					}
-					if (Paint_OK) {
+					if (AllBought) {
 						UnlockAchievementNow (18);
 					}
 
-					Paint_OK = true;
-					for (int pnum = 1; pnum <= 7; pnum++) {
+					AllBought = true;
+					for (int num = 1; num <= 7; num++) {
 						// Same reflection pattern over Bought_Decals_1 to Bought_Decals_7. The
 						// loop bound must match the number of decal fields.
-						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Decals_" + pnum).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
-							Paint_OK = false;
+						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Decals_" + num).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
+							AllBought = false;
 						}
 					}
-					if (Paint_OK) {
+					if (AllBought) {
 						UnlockAchievementNow (19);
 					}
 
-					Paint_OK = true;
-					for (int pnum = 1; pnum <= 10; pnum++) {
+					AllBought = true;
+					for (int num = 1; num <= 10; num++) {
 						// Same reflection pattern over Bought_Glass_1 to Bought_Glass_10.
-						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Glass_" + pnum).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
-							Paint_OK = false;
+						if ((bool)TempCar.GetComponent<CarUserControl> ().GetType ().GetField ("Bought_Glass_" + num).GetValue (TempCar.GetComponent<CarUserControl> ()) == false) {
+							AllBought = false;
 						}
 					}
-					if (Paint_OK) {
+					if (AllBought) {
 						UnlockAchievementNow (20);
 					}
 
